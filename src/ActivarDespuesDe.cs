@@ -1,0 +1,21 @@
+using UnityEngine;
+using System.Collections;
+
+public class ActivarDespuesDe : MonoBehaviour {
+    public GameObject[] sw;
+    public float tiempo;
+    
+    private void OnMouseDown()
+    {
+        StartCoroutine(Example());
+    }
+
+    IEnumerator Example()
+    {
+        yield return new WaitForSeconds(tiempo);
+        for (int a = 0; a < sw.Length; a++)
+        {
+            sw[a].SetActive(!sw[a].activeSelf);
+        }
+    }
+}

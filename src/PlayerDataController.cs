@@ -1,0 +1,17 @@
+/*
+ * Empty component; Start and Update do nothing.
+ */
+using UnityEngine;
+
+public class PlayerDataController : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

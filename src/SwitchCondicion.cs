@@ -1,0 +1,38 @@
+using UnityEngine;
+using System.Collections;
+
+public class SwitchCondicion : MonoBehaviour
+{
+    public GameObject obj1;
+    public GameObject obj2;
+    public GameObject[] sw;
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+        StartCoroutine(Example());
+    }
+    void OnMouseDown()
+    {
+        
+    }
+
+    IEnumerator Example()
+    {
+        if (!obj1.activeSelf && !obj2.activeSelf)
+        {
+            yield return new WaitForSeconds(0.4f);
+            for (int a = 0; a < sw.Length; a++)
+            {
+                sw[a].SetActive(!sw[a].activeSelf);
+            }
+        }
+
+    }
+}

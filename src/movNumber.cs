@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class movNumber : MonoBehaviour {
+   
+    private float posXAux;
+    private float posYAux;
+    private float posZAux;
+    public  int contador; 
+	// Use this for initialization
+	void Start () {
+        posXAux = transform.localPosition.x;
+        posYAux = transform.localPosition.y;
+        posZAux = transform.localPosition.z;
+        contador = 0;
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+    void OnMouseDown()
+    {
+        if (contador < 8)
+        {
+            float posX = transform.localPosition.x;
+            float posY = transform.localPosition.y;
+            float posZ = transform.localPosition.z;
+
+            posX = posX - .7f;
+            Vector3 test = new Vector3(posX, posY, posZ);
+            transform.localPosition = test;
+            contador++;
+        }
+        else
+        {
+            Vector3 test = new Vector3(posXAux, posYAux, posZAux);
+            transform.localPosition = test;
+            contador = 0;
+        }
+    }
+}
