@@ -43,7 +43,10 @@ public abstract class SceneTest : IDisposable {
 		music.musica = music.gameObject.AddComponent<AudioSource>();
 		music.sourceSounds = new AudioSource[4];
 		for (int i = 0; i < 4; i++)
+		{
 			music.sourceSounds[i] = Obj("effect" + i).AddComponent<AudioSource>();
+			music.sourceSounds[i].transform.parent = music.transform;
+		}
 		return music;
 	}
 
