@@ -70,6 +70,7 @@ public class MoveItemTo : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
+        bool moving = startMoveX || startMoveY;
 
         if (startMoveX){
             if (der) { 
@@ -125,7 +126,8 @@ public class MoveItemTo : MonoBehaviour {
                 }
             }
         }
-        if (startMoveY || (startMoveX))
+        // Also on the frame a move ends, so the item lands on its final position.
+        if (moving)
         {
             gameObject.transform.position = new Vector3(posActual.x, posActual.y,posZ);
         }

@@ -36,6 +36,16 @@ public abstract class SceneTest : IDisposable {
 		return objects;
 	}
 
+	// An inventory item with its two sprites.
+	protected static ItemController Item(string name, int uses = 1)
+	{
+		ItemController item = Make<ItemController>(name, -5, -5);
+		item.gameObject.AddComponent<SpriteRenderer>().sprite = new Sprite { name = name };
+		item.ItemSelect = new Sprite { name = name + " selected" };
+		item.numUses = uses;
+		return item;
+	}
+
 	// A MusicManager with its music and the four effects: pickup, use, next level, button.
 	protected static MusicManager Music()
 	{
