@@ -46,6 +46,12 @@ public abstract class SceneTest : IDisposable {
 		return item;
 	}
 
+	protected static void Click(params Component[] components)
+	{
+		foreach (Component component in components)
+			Engine.Click(component.gameObject);
+	}
+
 	// A MusicManager with its music and the four effects: pickup, use, next level, button.
 	protected static MusicManager Music()
 	{
