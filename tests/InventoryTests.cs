@@ -2,18 +2,6 @@ using UnityEngine;
 using Xunit;
 
 public class InventoryTests : SceneTest {
-	// A level with an inventory of three slots, listed out of order as a scene may hold them;
-	// returned from the top.
-	static Transform[] Inventory()
-	{
-		Make<LevelController>().Scenes = new[] { Make<SceneController>() };
-		Make<InventaryController>();
-		float[] heights = { 0, 2, -2 };
-		foreach (float y in heights)
-			Make<PositionController>("Slot" + y, 8, y);
-		return new[] { GameObject.Find("Slot2").transform, GameObject.Find("Slot0").transform, GameObject.Find("Slot-2").transform };
-	}
-
 	static CatchItem Pick(ItemController item, float x = 1, float y = 1)
 	{
 		CatchItem source = Make<CatchItem>("Take" + item.name, x, y);

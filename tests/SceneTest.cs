@@ -36,6 +36,18 @@ public abstract class SceneTest : IDisposable {
 		return objects;
 	}
 
+	// A level with an inventory of three slots, listed out of order as a scene may hold them;
+	// returned from the top.
+	protected static Transform[] Inventory()
+	{
+		Make<LevelController>().Scenes = new[] { Make<SceneController>() };
+		Make<InventaryController>();
+		float[] heights = { 0, 2, -2 };
+		foreach (float y in heights)
+			Make<PositionController>("Slot" + y, 8, y);
+		return new[] { GameObject.Find("Slot2").transform, GameObject.Find("Slot0").transform, GameObject.Find("Slot-2").transform };
+	}
+
 	// An inventory item with its two sprites.
 	protected static ItemController Item(string name, int uses = 1)
 	{
