@@ -60,7 +60,7 @@ public class RotarLag3 : MonoBehaviour
 		{
 			gameObject.transform.localRotation = Quaternion.Euler(0, 0, 315);
 		}
-		if(transform.eulerAngles.z < 0 && transform.eulerAngles.z > 350)
+		if(transform.eulerAngles.z < 360 && transform.eulerAngles.z > 350)
 		{
 			gameObject.transform.localRotation = Quaternion.Euler(0, 0, 0);
 		}

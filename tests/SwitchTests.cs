@@ -163,6 +163,7 @@ public class SwitchTests : SceneTest {
 		RotarLag lag = Make<RotarLag>();
 		lag.transform.Rotate(0, 0, 3);
 		RotarLag3 lag3 = Make<RotarLag3>();
+		lag3.transform.Rotate(0, 0, 265);
 		Boton boton = Make<Boton>();
 		boton.engrane = Obj("Gear");
 		boton.botonPress = Obj("Pressed", false);
@@ -171,7 +172,7 @@ public class SwitchTests : SceneTest {
 		Assert.True(boton.botonPress.activeSelf);
 		Engine.Release(boton.gameObject);
 		Engine.Run(1.6f);
-		Assert.Equal(new[] { 60f, 45f, 90f, 45f }, new[] { rotar.transform.eulerAngles.z, lag.transform.eulerAngles.z, lag3.transform.eulerAngles.z, boton.engrane.transform.eulerAngles.z });
+		Assert.Equal(new[] { 60f, 45f, 0f, 45f }, new[] { rotar.transform.eulerAngles.z, lag.transform.eulerAngles.z, lag3.transform.eulerAngles.z, boton.engrane.transform.eulerAngles.z });
 		Assert.Equal(2, rotar.contadori);
 		Assert.Equal(1, boton.contador);
 		Assert.False(boton.botonPress.activeSelf);
