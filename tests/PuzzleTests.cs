@@ -418,7 +418,7 @@ public class PuzzleTests : SceneTest {
 	}
 
 	[Fact]
-	public void BricksInOrderOpenTheWall()
+	public void BricksInOrderOpenTheWallAndToolsTheLid()
 	{
 		int[] order = { 9, 1, 5, 4, 2, 3 };
 		touchLadrillo[] bricks = new touchLadrillo[10];
@@ -439,11 +439,6 @@ public class PuzzleTests : SceneTest {
 		foreach (int n in order)
 			Click(bricks[n]);
 		Assert.True(wall.objects[0].activeSelf);
-	}
-
-	[Fact]
-	public void LidOpensStepByStep()
-	{
 		Inventory();
 		ItemController tool = Item("Tool");
 		addTapa add = Make<addTapa>();

@@ -250,14 +250,18 @@ public class SwitchTests : SceneTest {
 	}
 
 	[Fact]
-	public void WatchersRunOnceWhenAllInputsAre()
+	public void AllActiveWatchersRunOnce()
 	{
 		GameObject[] shown = AllActiveWatchers(Obj("Bolt"));
 		for (int frame = 0; frame < 2; frame++, Engine.Frame())
 			Assert.All(shown, o => Assert.True(o.activeSelf));
 		Assert.Equal(new[] { 2, 1, 1, 1 }, System.Array.ConvertAll(new[] { "ToScenePuerta", "ToSceneHerramientas", "ToSceneControlD", "ToLevers" }, n => GameObject.Find(n).GetComponent<Rotar>().contadori));
-		Engine.Reset();
-		shown = AllGoneWatchers(Obj("Stain", false));
+	}
+
+	[Fact]
+	public void AllGoneWatchersRunOnce()
+	{
+		GameObject[] shown = AllGoneWatchers(Obj("Stain", false));
 		for (int frame = 0; frame < 2; frame++, Engine.Frame())
 			Assert.All(shown, o => Assert.True(o.activeSelf));
 		Assert.Null(GameObject.Find("Plate"));
