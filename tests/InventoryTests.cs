@@ -2,13 +2,12 @@ using UnityEngine;
 using Xunit;
 
 public class InventoryTests : SceneTest {
-	static CatchItem Pick(ItemController item, float x = 1, float y = 1)
+	static void Pick(ItemController item)
 	{
-		CatchItem source = Make<CatchItem>("Take" + item.name, x, y);
+		CatchItem source = Make<CatchItem>("Take" + item.name, 1, 1);
 		source.itemCatch = item;
 		Engine.Click(source.gameObject);
 		Engine.Run(1.1f);
-		return source;
 	}
 
 	[Fact]

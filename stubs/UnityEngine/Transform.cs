@@ -30,7 +30,6 @@ namespace UnityEngine {
 
 		public Quaternion localRotation
 		{
-			get { return Quaternion.Euler(angles.x, angles.y, angles.z); }
 			set
 			{
 				angles = Vector3.zero;
