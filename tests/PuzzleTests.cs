@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -18,15 +19,16 @@ public class PuzzleTests : SceneTest {
 	{
 		Rotar[] rotators = Array.ConvertAll(names, name => Make<Rotar>(name));
 		Engine.Frame();
-		for (int i = 0; i < names.Length; i++)
-			for (int c = 0; c < counts[i]; c++)
-				Click(rotators[i]);
+		ClickEach(rotators, counts);
 		return rotators;
 	}
 
-	static int Clicks(string name)
+	// Clicks each target its count of times.
+	static void ClickEach(Component[] targets, int[] counts)
 	{
-		return GameObject.Find(name).GetComponent<Rotar>().contadori;
+		for (int i = 0; i < targets.Length; i++)
+			for (int c = 0; c < counts[i]; c++)
+				Click(targets[i]);
 	}
 
 	[Fact]
@@ -157,10 +159,7 @@ public class PuzzleTests : SceneTest {
 		CircleCollider2D wheel = Obj("zoomEngranesGiro").AddComponent<CircleCollider2D>();
 		wheel.enabled = false;
 		VerficarEngranes check = Make<VerficarEngranes>();
-		int[] counts = { 12, 7, 6 };
-		for (int i = 0; i < 3; i++)
-			for (int c = 0; c < counts[i]; c++)
-				Click(buttons[i]);
+		ClickEach(buttons, new[] { 12, 7, 6 });
 		Engine.Frame();
 		Assert.False(wheel.enabled);
 		Click(buttons[2]);
@@ -206,10 +205,7 @@ public class PuzzleTests : SceneTest {
 			wheels[i].columnaNumero = i + 1;
 		}
 		digits[8] = new Sprite();
-		int[] code = { 1, 3, 5, 7 };
-		for (int i = 0; i < 4; i++)
-			for (int c = 0; c < code[i]; c++)
-				Click(wheels[i]);
+		ClickEach(wheels, new[] { 1, 3, 5, 7 });
 		Engine.Run(0.6f);
 		Assert.False(opened.objects[0].activeSelf);
 		Click(wheels[3]);
@@ -269,7 +265,7 @@ public class PuzzleTests : SceneTest {
 			digits[d].num1 = filled[0]; digits[d].num2 = filled[1]; digits[d].num3 = filled[2]; digits[d].num4 = filled[3];
 			GameObject[] shown = Objs(4);
 			digits[d].numero1 = shown[0]; digits[d].numero2 = shown[1]; digits[d].numero3 = shown[2]; digits[d].numero4 = shown[3];
-			enter.falsear = Concat(enter.falsear, shown);
+			enter.falsear = enter.falsear.Concat(shown).ToArray();
 		}
 		enter.ocho = digits[8].numero1;
 		enter.cinco = digits[5].numero2;
@@ -563,13 +559,5 @@ public class PuzzleTests : SceneTest {
 		Assert.True(counter.numeros[8].activeSelf);
 		Click(counter);
 		Assert.DoesNotContain(counter.numeros, o => o.activeSelf);
-	}
-
-	static GameObject[] Concat(GameObject[] a, GameObject[] b)
-	{
-		GameObject[] all = new GameObject[a.Length + b.Length];
-		a.CopyTo(all, 0);
-		b.CopyTo(all, a.Length);
-		return all;
 	}
 }

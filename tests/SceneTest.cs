@@ -42,10 +42,8 @@ public abstract class SceneTest : IDisposable {
 	{
 		Make<LevelController>().Scenes = new[] { Make<SceneController>() };
 		Make<InventaryController>();
-		float[] heights = { 0, 2, -2 };
-		foreach (float y in heights)
-			Make<PositionController>("Slot" + y, 8, y);
-		return new[] { GameObject.Find("Slot2").transform, GameObject.Find("Slot0").transform, GameObject.Find("Slot-2").transform };
+		Transform[] slots = Array.ConvertAll(new float[] { 0, 2, -2 }, y => Make<PositionController>("Slot" + y, 8, y).transform);
+		return new[] { slots[1], slots[0], slots[2] };
 	}
 
 	// An inventory item with its two sprites.
@@ -62,6 +60,12 @@ public abstract class SceneTest : IDisposable {
 	{
 		foreach (Component component in components)
 			Engine.Click(component.gameObject);
+	}
+
+	// How many times the Rotar of that name was clicked, or had OnMouseUpAsButton sent to it.
+	protected static int Clicks(string name)
+	{
+		return GameObject.Find(name).GetComponent<Rotar>().contadori;
 	}
 
 	// A MusicManager with its music and the four effects: pickup, use, next level, button.

@@ -255,7 +255,7 @@ public class SwitchTests : SceneTest {
 		GameObject[] shown = AllActiveWatchers(Obj("Bolt"));
 		for (int frame = 0; frame < 2; frame++, Engine.Frame())
 			Assert.All(shown, o => Assert.True(o.activeSelf));
-		Assert.Equal(new[] { 2, 1, 1, 1 }, System.Array.ConvertAll(new[] { "ToScenePuerta", "ToSceneHerramientas", "ToSceneControlD", "ToLevers" }, n => GameObject.Find(n).GetComponent<Rotar>().contadori));
+		Assert.Equal(new[] { 2, 1, 1, 1 }, System.Array.ConvertAll(new[] { "ToScenePuerta", "ToSceneHerramientas", "ToSceneControlD", "ToLevers" }, Clicks));
 	}
 
 	[Fact]
