@@ -35,7 +35,7 @@ public class CatchItem : MonoBehaviour {
 			if (destroyAfterCatch) {
 				DestroyObject (gameObject);
 			}
-		} else if (GetComponent<CombinationItems>()!=null && !GetComponent<CombinationItems>().itemInventary.inInventary ()) {
+		} else if (itemCatch.posInventary == -1 && GetComponent<CombinationItems>()!=null && !GetComponent<CombinationItems>().itemInventary.inInventary ()) {
 			PositionController positionFinal = inventary.FindPositionFree (itemCatch);
 			positionFinal.setIsOcuped (true);
 			MoveItemTo moveItemToCath = itemCatch.GetComponent<MoveItemTo> ();

@@ -117,7 +117,12 @@ public class InventoryTests : SceneTest {
 		combination.itemInventary = rope;
 		combination.itemTotal = whole;
 		Engine.Click(source.gameObject);
+		Engine.Run(1.1f);
+		Engine.Click(source.gameObject);
+		Engine.Run(1.1f);
 		Assert.Equal(0, hook.posInventary);
+		Assert.Equal(slots[0].position, hook.transform.position);
+		Assert.False(slots[1].GetComponent<PositionController>().getIsOcuped() || slots[2].GetComponent<PositionController>().getIsOcuped());
 		Pick(rope);
 		Engine.Click(source.gameObject);
 		Assert.Equal(0, hook.posInventary);
