@@ -12,10 +12,11 @@ public static class Program {
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{
-			GameObject target = GameObject.Find(line.Trim());
+			string name = line.Trim();
+			GameObject target = GameObject.Find(name);
 			if (target == null)
 			{
-				Console.WriteLine("no active object named " + line.Trim());
+				Console.WriteLine("no active object named " + name);
 				continue;
 			}
 			Engine.Click(target);

@@ -96,7 +96,7 @@ namespace UnityEngine {
 
 		internal static IEnumerable<Component> Components()
 		{
-			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).ToList();
+			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components);
 		}
 
 		// Calls a method with no parameters, public or not; false when the behaviour has none.
@@ -114,8 +114,7 @@ namespace UnityEngine {
 		// WaitForSeconds, else on the next frame. An inactive or destroyed owner stops it.
 		internal static void Resume(Routine routine)
 		{
-			if (!routine.body.MoveNext() || routine.owner.destroyed
-				|| !routine.invoke && !routine.owner.gameObject.activeInHierarchy)
+			if (!routine.body.MoveNext() || Stopped(routine))
 				return;
 			routine.due = time + ((routine.body.Current as WaitForSeconds)?.seconds ?? 0);
 			routine.frame = frame;
@@ -131,7 +130,12 @@ namespace UnityEngine {
 		// As in Unity, deactivating an object stops its coroutines (not its Invokes), destroying it stops both.
 		internal static void StopRoutines()
 		{
-			routines.RemoveAll(r => r.owner.destroyed || !r.invoke && !r.owner.gameObject.activeInHierarchy);
+			routines.RemoveAll(Stopped);
+		}
+
+		static bool Stopped(Routine routine)
+		{
+			return routine.owner.destroyed || !routine.invoke && !routine.owner.gameObject.activeInHierarchy;
 		}
 
 		internal static void Remove(GameObject gameObject)
