@@ -457,7 +457,8 @@ public class PuzzleTests : SceneTest {
 	[Fact]
 	public void CountedTriggersFireOnTheirCount()
 	{
-		foreach (string name in new[] { "ToScenePunta", "ToSceneMesita", "ToScenePuerta" })
+		string[] scenes = { "ToScenePunta", "ToSceneMesita", "ToScenePuerta" };
+		foreach (string name in scenes)
 			Make<Rotar>(name);
 		countPalancas[] levers = { Make<countPalancas>("Lever1"), Make<countPalancas>("Lever2") };
 		Animator gate = Obj("Gate").AddComponent<Animator>();
@@ -502,13 +503,14 @@ public class PuzzleTests : SceneTest {
 		Assert.Equal(1, level.sceneInPlaying);
 		Assert.True(table.mesaLlave.activeSelf && table.sw[0].activeSelf && locked.puerta.activeSelf);
 		Assert.False(table.gameObject.activeSelf);
-		Assert.Equal(new[] { 1, 1, 1 }, Array.ConvertAll(new[] { "ToScenePunta", "ToSceneMesita", "ToScenePuerta" }, Clicks));
+		Assert.Equal(new[] { 1, 1, 1 }, Array.ConvertAll(scenes, Clicks));
 	}
 
 	[Fact]
 	public void LeversAndDialsOpenOnTheirSetting()
 	{
-		foreach (string name in new[] { "ToSceneChimenea", "ToSceneCajonI", "ToTank" })
+		string[] scenes = { "ToSceneChimenea", "ToSceneCajonI", "ToTank" };
+		foreach (string name in scenes)
 			Make<Rotar>(name);
 		VerifcarPalancas levers = Make<VerifcarPalancas>();
 		GameObject[] up = Objs(4, true);
@@ -546,7 +548,7 @@ public class PuzzleTests : SceneTest {
 		Engine.Run(1.3f);
 		Assert.True(levers.sw2[0].activeSelf && code.sw[0].activeSelf && valves[1].cambios[0].activeSelf);
 		Assert.False(code.candado.activeSelf);
-		Assert.Equal(new[] { 1, 1, 1 }, Array.ConvertAll(new[] { "ToSceneChimenea", "ToSceneCajonI", "ToTank" }, Clicks));
+		Assert.Equal(new[] { 1, 1, 1 }, Array.ConvertAll(scenes, Clicks));
 		Click(keys);
 		Assert.Single(keys.teclas, o => o.activeSelf);
 		Click(keys, keys, keys);

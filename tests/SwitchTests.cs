@@ -36,10 +36,11 @@ public class SwitchTests : SceneTest {
 		BotonPressCambio swap = Make<BotonPressCambio>();
 		swap.press = Obj("SwapPressed", false);
 		swap.cambio = Obj("Swapped", false);
-		foreach (Component c in new Component[] { button, letter, swap })
+		Component[] buttons = { button, letter, swap };
+		foreach (Component c in buttons)
 			Engine.Press(c.gameObject);
 		Assert.True(button.press.activeSelf && letter.push.activeSelf && swap.press.activeSelf);
-		foreach (Component c in new Component[] { button, letter, swap })
+		foreach (Component c in buttons)
 			Engine.Release(c.gameObject);
 		Assert.False(button.press.activeSelf || letter.push.activeSelf || swap.press.activeSelf || swap.gameObject.activeSelf);
 		Assert.True(swap.cambio.activeSelf);
@@ -178,6 +179,9 @@ public class SwitchTests : SceneTest {
 		Assert.False(boton.botonPress.activeSelf);
 	}
 
+	// The rooms that the all-active watchers go to.
+	static readonly string[] WatcherScenes = { "ToScenePuerta", "ToSceneHerramientas", "ToSceneControlD", "ToLevers" };
+
 	// Every all-active watcher with each of its inputs set to input; returns what each shows.
 	static GameObject[] AllActiveWatchers(GameObject input)
 	{
@@ -220,7 +224,7 @@ public class SwitchTests : SceneTest {
 		AbrirTapa tapa = Make<AbrirTapa>();
 		tapa.llave1 = tapa.llave2 = input;
 		tapa.tapa = Obj("Cover", false);
-		foreach (string name in new[] { "ToScenePuerta", "ToSceneHerramientas", "ToSceneControlD", "ToLevers" })
+		foreach (string name in WatcherScenes)
 			Make<Rotar>(name);
 		Engine.Run(1.2f);
 		Click(tapa);
@@ -255,7 +259,7 @@ public class SwitchTests : SceneTest {
 		GameObject[] shown = AllActiveWatchers(Obj("Bolt"));
 		for (int frame = 0; frame < 2; frame++, Engine.Frame())
 			Assert.All(shown, o => Assert.True(o.activeSelf));
-		Assert.Equal(new[] { 2, 1, 1, 1 }, System.Array.ConvertAll(new[] { "ToScenePuerta", "ToSceneHerramientas", "ToSceneControlD", "ToLevers" }, Clicks));
+		Assert.Equal(new[] { 2, 1, 1, 1 }, System.Array.ConvertAll(WatcherScenes, Clicks));
 	}
 
 	[Fact]
