@@ -133,6 +133,11 @@ namespace UnityEngine {
 			routines.RemoveAll(Stopped);
 		}
 
+		internal static void StopCoroutines(MonoBehaviour owner)
+		{
+			routines.RemoveAll(r => r.owner == owner && !r.invoke);
+		}
+
 		static bool Stopped(Routine routine)
 		{
 			return routine.owner.destroyed || !routine.invoke && !routine.owner.gameObject.activeInHierarchy;
@@ -143,7 +148,7 @@ namespace UnityEngine {
 			foreach (GameObject o in objects.Where(o => Within(o, gameObject)).ToList())
 			{
 				o.destroyed = true;
-				o.components.ForEach(c => c.destroyed = true);
+				o.components.ForEach(Destroying);
 				objects.Remove(o);
 			}
 			StopRoutines();
@@ -151,9 +156,17 @@ namespace UnityEngine {
 
 		internal static void Remove(Component component)
 		{
-			component.destroyed = true;
+			Destroying(component);
 			component.gameObject.components.Remove(component);
 			StopRoutines();
+		}
+
+		// As in Unity, a behaviour that has started hears OnDestroy.
+		static void Destroying(Component component)
+		{
+			if (component is MonoBehaviour behaviour && behaviour.started)
+				Call(behaviour, "OnDestroy");
+			component.destroyed = true;
 		}
 
 		// Loading a level destroys every object that DontDestroyOnLoad does not keep.

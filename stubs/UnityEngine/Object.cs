@@ -158,6 +158,11 @@ namespace UnityEngine {
 			return new Coroutine();
 		}
 
+		public void StopAllCoroutines()
+		{
+			Engine.StopCoroutines(this);
+		}
+
 		public void Invoke(string methodName, float time)
 		{
 			Engine.Resume(new Engine.Routine { owner = this, body = Engine.Invoking(this, methodName, time), invoke = true });
