@@ -31,6 +31,12 @@ public class EstatuasCount : MonoBehaviour {
         }
     }
 
+    // The count outlives the scene: a statue that leaves with it takes its count along.
+    void OnDestroy()
+    {
+        EstatuasChecks.num_estatuas--;
+    }
+
 	// Update is called once per frame
 	void Update () {
 	

@@ -31,7 +31,7 @@ public class VerificarCajaFuerte : MonoBehaviour {
 		if (clave == 1) {
 			if(alrededor(uno.transform.eulerAngles.z , 90) || alrededor(uno.transform.eulerAngles.z , 270)){
 				if(alrededor(dos.transform.eulerAngles.z , 45) || alrededor(dos.transform.eulerAngles.z , 135) || alrededor(dos.transform.eulerAngles.z , 225) || alrededor(dos.transform.eulerAngles.z , 315)){
-					if(alrededor(tres.transform.eulerAngles.z , 0) || alrededor(tres.transform.eulerAngles.z , 180)){
+					if(alrededor(tres.transform.eulerAngles.z , 0) || alrededor(tres.transform.eulerAngles.z , 180) || alrededor(tres.transform.eulerAngles.z , 360)){
 						verde1.SetActive(true);
 					}else{
 						rojo1.SetActive(true);
@@ -94,7 +94,7 @@ public class VerificarCajaFuerte : MonoBehaviour {
 		if (clave == 4) {
 			if(alrededor(uno.transform.eulerAngles.z , 90) || alrededor(uno.transform.eulerAngles.z , 270)){
 				if(alrededor(dos.transform.eulerAngles.z , 0) || alrededor(dos.transform.eulerAngles.z , 90) || alrededor(dos.transform.eulerAngles.z , 270) || alrededor(dos.transform.eulerAngles.z , 360)){
-					if(alrededor(tres.transform.eulerAngles.z , 0) || alrededor(tres.transform.eulerAngles.z , 180)){
+					if(alrededor(tres.transform.eulerAngles.z , 0) || alrededor(tres.transform.eulerAngles.z , 180) || alrededor(tres.transform.eulerAngles.z , 360)){
 						verde4.SetActive(true);
 						StartCoroutine (Gana ());
 					}else{

@@ -77,7 +77,7 @@ public class VerificarValvulai : MonoBehaviour
 	}	
 	bool multiplo3(int num, int multiplo)
 	{
-		if(multiplo == 0)
+		if(multiplo == 0 && num == 0)
 		{
 			return true;
 		}

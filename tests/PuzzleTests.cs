@@ -36,6 +36,8 @@ public class PuzzleTests : SceneTest {
 	{
 		Rotar[] dials = Turned(new[] { "Uno", "Dos", "Tres" }, 0, 0, 0);
 		Array.ForEach(dials, d => d.rotacion = 45);
+		// Unity may report a dial turned back to zero as just under 360.
+		dials[2].transform.Rotate(0, 0, -1);
 		VerificarCajaFuerte safe = Make<VerificarCajaFuerte>();
 		safe.uno = dials[0].gameObject;
 		safe.dos = dials[1].gameObject;
@@ -112,7 +114,7 @@ public class PuzzleTests : SceneTest {
 	[Fact]
 	public void ValvesRunTheBath()
 	{
-		Turned(new[] { "zoomValvulaDer01", "zoomValvulaDer02", "zoomValvulaDer03", "zoomValvulaIzq01", "zoomValvulaIzq02", "zoomValvulaIzq03" }, 5, 1, 6, 3, 4, 0);
+		Rotar[] valves = Turned(new[] { "zoomValvulaDer01", "zoomValvulaDer02", "zoomValvulaDer03", "zoomValvulaIzq01", "zoomValvulaIzq02", "zoomValvulaIzq03" }, 5, 1, 6, 3, 4, 1);
 		Make<Rotar>("ToSceneBanera");
 		Make<Rotar>("ToScenePiso");
 		VerificarValvulad right = Make<VerificarValvulad>();
@@ -123,7 +125,10 @@ public class PuzzleTests : SceneTest {
 		VerificarValvulai left = Make<VerificarValvulai>();
 		left.animacionBanera = Obj("Bath", false);
 		left.sw = Objs(1);
-		Engine.Run(2.2f);
+		Engine.Run(1.1f);
+		Assert.False(left.animacionBanera.activeSelf);
+		ClickEach(new[] { valves[5] }, new[] { 7 });
+		Engine.Run(1.1f);
 		Assert.True(right.sangreSaliendo.activeSelf && right.sangreCallendo.activeSelf && right.sw[0].activeSelf && left.animacionBanera.activeSelf && left.sw[0].activeSelf);
 		Assert.False(right.caño.activeSelf || right.gameObject.activeSelf || left.gameObject.activeSelf);
 		Assert.Equal(2, Clicks("ToSceneBanera"));
@@ -457,6 +462,11 @@ public class PuzzleTests : SceneTest {
 	[Fact]
 	public void CountedTriggersFireOnTheirCount()
 	{
+		// Two statues placed in a run that was left: loading the level again forgets them.
+		Make<EstatuasCount>("Placed1");
+		Make<EstatuasCount>("Placed2");
+		Engine.Frame();
+		Application.LoadLevel(1);
 		string[] scenes = { "ToScenePunta", "ToSceneMesita", "ToScenePuerta" };
 		foreach (string name in scenes)
 			Make<Rotar>(name);
