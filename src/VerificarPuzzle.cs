@@ -18,7 +18,7 @@ public class VerificarPuzzle : MonoBehaviour {
 		}
 	}
 	bool rango(float dato){
-		if (dato < 10 && dato > -10) {
+		if (dato < 10 && dato > -10 || dato > 350) {
 			return true;
 		} else {
 			return false;

@@ -247,7 +247,7 @@ public class SwitchTests : SceneTest {
 		clean.espejo = Obj("Clean", false);
 		SwitchCondicion condition = Make<SwitchCondicion>();
 		condition.obj1 = condition.obj2 = input;
-		condition.sw = new[] { Obj("Shown", false), condition.gameObject };
+		condition.sw = new[] { Obj("Shown", false) };
 		Engine.Run(0.6f);
 		Click(clean);
 		return new[] { screws.useritem, screws.sw[0], mirror.espejoNivel01, clean.espejo, condition.sw[0] };
@@ -282,13 +282,14 @@ public class SwitchTests : SceneTest {
 	[Fact]
 	public void RotationChecksWaitForUprightPieces()
 	{
-		GameObject piece = Obj("Piece");
+		GameObject piece = Obj("Piece"), tilted = Obj("Tilted");
 		piece.transform.Rotate(0, 0, 5);
+		tilted.transform.Rotate(0, 0, -5);
 		Verificar exact = Make<Verificar>();
 		exact.piesas = new[] { piece };
 		exact.aleatorio = Obj("Solved", false);
 		VerificarPuzzle near = Make<VerificarPuzzle>();
-		near.piezas = new[] { piece };
+		near.piezas = new[] { piece, tilted };
 		near.sw = Objs(1);
 		Rotar bars = Make<Rotar>("ToSceneRejas");
 		Engine.Run(1.1f);
