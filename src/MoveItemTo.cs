@@ -39,6 +39,7 @@ public class MoveItemTo : MonoBehaviour {
         posActual = posIni;
 
         //Variables con direccion
+        izq = der = arri = abaj = false;
         desplaTotal.x = posFinal.x - posIni.x;
         if (desplaTotal.x > 0)
         {
@@ -87,7 +88,7 @@ public class MoveItemTo : MonoBehaviour {
             }
             if (izq)
             {
-                if (desplaTemp.x + despla.x * delta >= desplaTotal.x)
+                if (desplaTemp.x + despla.x * delta > desplaTotal.x)
                 {
                     desplaTemp.x += despla.x * delta;
                     posActual.x += despla.x * delta;
@@ -114,7 +115,7 @@ public class MoveItemTo : MonoBehaviour {
             }
             if (abaj)
             {
-                if (desplaTemp.y + despla.y*delta >= desplaTotal.y)
+                if (desplaTemp.y + despla.y*delta > desplaTotal.y)
                 {
                     desplaTemp.y += despla.y * delta;
                     posActual.y += despla.y * delta;

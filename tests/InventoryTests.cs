@@ -4,7 +4,7 @@ using Xunit;
 public class InventoryTests : SceneTest {
 	static void Pick(ItemController item)
 	{
-		CatchItem source = Make<CatchItem>("Take" + item.name, 1, 1);
+		CatchItem source = Make<CatchItem>("Take" + item.name, 1, 0);
 		source.itemCatch = item;
 		Engine.Click(source.gameObject);
 		Engine.Run(1.1f);
