@@ -15,6 +15,7 @@ public class OrdenColores : MonoBehaviour {
 	public bool entroazul;
 	public bool entroamarillo;
 	public bool caja;
+	bool reiniciando;
 	// Use this for initialization
 	void Start () {
 		orden = 0;
@@ -60,7 +61,8 @@ public class OrdenColores : MonoBehaviour {
 			entroamarillo = false;
 			print (orden + " " + cont);
 		}
-		if (cont == 4) {
+		if (cont == 4 && !reiniciando) {
+			reiniciando = true;
 			if (cont == orden) {
 				print ("hola");
 				StartCoroutine(todoFalso());
@@ -89,6 +91,7 @@ public class OrdenColores : MonoBehaviour {
 			entroverde = true;
 			entroazul = true;
 			entroamarillo = true;
+			reiniciando = false;
 			print ("tiempo");
 		}
 	}

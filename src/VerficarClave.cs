@@ -10,6 +10,7 @@ public class VerficarClave : MonoBehaviour
     public GameObject candado;
     public GameObject sincandado;
     public GameObject abierto;
+    private bool entro;
     // Use this for initialization
     void Start()
     {
@@ -29,8 +30,9 @@ public class VerficarClave : MonoBehaviour
     }
     IEnumerator Example()
     {
-        if (numero1.activeSelf && numero2.activeSelf && numero3.activeSelf)
+        if (!entro && numero1.activeSelf && numero2.activeSelf && numero3.activeSelf)
         {
+            entro = true;
             for (int a = 0; a < sw.Length; a++)
             {
                 sw[a].SetActive(!sw[a].activeSelf);
@@ -39,6 +41,7 @@ public class VerficarClave : MonoBehaviour
             GameObject.Find("ToSceneCajonI").SendMessage("OnMouseUpAsButton");
             yield return new WaitForSeconds(0.3f);
             candado.SetActive(!candado.activeSelf);
+            entro = false;
         }
     }
 }

@@ -23,7 +23,8 @@ public class VerificarClave : MonoBehaviour {
 	{
 		if(unidadesC.activeSelf && decenasC.activeSelf && centenasC.activeSelf && milesC.activeSelf)
 		{
-		// Each click on a correct code starts another coroutine, so repeated clicks flip sw again.
+		// A click while the code is still shown starts the steps again, so sw flips only once.
+		StopAllCoroutines();
 		StartCoroutine(entrar());
 		}
 		else

@@ -18,6 +18,7 @@ public class SiCableYSw : MonoBehaviour {
 			entro =false;
 		}else if (sw.activeSelf == false || cable.activeSelf == false) {
 			controPuerta.SetActive (false);
+			StopAllCoroutines();
 			entro = true;
 		}
 	}
