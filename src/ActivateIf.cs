@@ -22,12 +22,11 @@ public class ActivateIf : MonoBehaviour {
 		}
 	}
 	bool TodosDesactivados(){
-		bool a =true;
 		for (int i = 0; i < manchas.Length; i++) {
 			if(manchas[i].activeSelf == true){
 				return false;
 			}
 		}
-		return a;
+		return true;
 	}
 }

@@ -28,9 +28,7 @@ public class LevelController : MonoBehaviour {
 		// Swaps the positions of Scenes[0] and Scenes[firstScene]. For example, with firstScene 2,
 		// scene 2 takes scene 0's position and scene 0 moves to where scene 2 was. With firstScene
 		// 0 nothing moves.
-		Vector3 Position0 = new Vector3 (Scenes [0].transform.position.x,
-			                   Scenes [0].transform.position.y,
-			                   Scenes [0].transform.position.z);
+		Vector3 Position0 = Scenes [0].transform.position;
 		Vector3 PositionWant = Scenes [firstScene].transform.position;
 		
 		Scenes [firstScene].transform.position = Position0;

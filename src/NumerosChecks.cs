@@ -9,8 +9,7 @@ public class NumerosChecks : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        int valorCero = 0;
-        N4 = N3 = N2 = N1 = valorCero;
+        N4 = N3 = N2 = N1 = 0;
 	}
 	
 	// Update is called once per frame

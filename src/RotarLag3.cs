@@ -23,7 +23,6 @@ public class RotarLag3 : MonoBehaviour
 	IEnumerator Example()
 	{
 		int contador = 0;
-		float rotacionThis = rotacion;
 			
 		while(contador != 90)
 		{

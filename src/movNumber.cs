@@ -28,14 +28,12 @@ public class movNumber : MonoBehaviour {
             float posZ = transform.localPosition.z;
 
             posX = posX - .7f;
-            Vector3 test = new Vector3(posX, posY, posZ);
-            transform.localPosition = test;
+            transform.localPosition = new Vector3(posX, posY, posZ);
             contador++;
         }
         else
         {
-            Vector3 test = new Vector3(posXAux, posYAux, posZAux);
-            transform.localPosition = test;
+            transform.localPosition = new Vector3(posXAux, posYAux, posZAux);
             contador = 0;
         }
     }

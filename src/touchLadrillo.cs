@@ -8,7 +8,7 @@ public class touchLadrillo : MonoBehaviour {
     
 	// Use this for initialization
 	void Start () {
-        vecIn = new Vector3(transform.localPosition.x, transform.localPosition.y, transform.localPosition.z);
+        vecIn = transform.localPosition;
         vecFi = new Vector3(transform.localPosition.x, transform.localPosition.y + .1f, transform.localPosition.z);
         
 	}
