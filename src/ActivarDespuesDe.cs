@@ -7,10 +7,10 @@ public class ActivarDespuesDe : MonoBehaviour {
     
     private void OnMouseDown()
     {
-        StartCoroutine(Example());
+        StartCoroutine(activar());
     }
 
-    IEnumerator Example()
+    IEnumerator activar()
     {
         yield return new WaitForSeconds(tiempo);
         for (int a = 0; a < sw.Length; a++)

@@ -9,7 +9,7 @@ public class AnimaciónPerilla : MonoBehaviour {
 	public GameObject cajon;
 	// Use this for initialization
 	void Start () {
-		StartCoroutine(Example());
+		StartCoroutine(abrir());
 	}
 	
 	// Update is called once per frame
@@ -21,9 +21,9 @@ public class AnimaciónPerilla : MonoBehaviour {
 	/// </summary>
 	void OnMouseDown()
 	{
-		StartCoroutine(Example());
+		StartCoroutine(abrir());
 	}
-	IEnumerator Example() {
+	IEnumerator abrir() {
 		
 		yield return new WaitForSeconds(.3f);
 		GameObject.Find("ToSceneCajonP").SendMessage("OnMouseUpAsButton");

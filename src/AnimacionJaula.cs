@@ -9,14 +9,14 @@ public class AnimacionJaula : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		StartCoroutine(Example());
+		StartCoroutine(irAPiso());
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	
 	}
-	IEnumerator Example() {
+	IEnumerator irAPiso() {
 		
 		yield return new WaitForSeconds(.5f);
 		GameObject.Find("ToScenePiso").SendMessage("OnMouseUpAsButton");

@@ -9,14 +9,14 @@ public class AnimacionPuerta : MonoBehaviour {
 	public GameObject puerta;
 	// Use this for initialization
 	void Start () {
-		StartCoroutine(Example());
+		StartCoroutine(abrir());
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	
 	}
-	IEnumerator Example() {
+	IEnumerator abrir() {
 
 		yield return new WaitForSeconds(.3f);
 		GameObject.Find("ToScenePuerta").SendMessage("OnMouseUpAsButton");

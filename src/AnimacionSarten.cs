@@ -9,14 +9,14 @@ public class AnimacionSarten : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		StartCoroutine(Example());
+		StartCoroutine(irASarten());
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	
 	}
-	IEnumerator Example() {
+	IEnumerator irASarten() {
 		
 		yield return new WaitForSeconds(.3f);
 		GameObject.Find("ToSceneSarten").SendMessage("OnMouseUpAsButton");

@@ -14,10 +14,10 @@ public class IrDespuesDe : MonoBehaviour {
 	}
     void OnMouseDown()
     {
-        StartCoroutine(Example());
+        StartCoroutine(ir());
     }
 
-    IEnumerator Example()
+    IEnumerator ir()
     {
         yield return new WaitForSeconds(tiempo);
         GameObject.Find(to).SendMessage("OnMouseUpAsButton");

@@ -17,10 +17,10 @@ public class NumToques : MonoBehaviour {
 	void OnMouseDown(){
 		contador++;
 		if (contador == 3) {
-			StartCoroutine(Example());
+			StartCoroutine(mostrarLlave());
 		}
 	}
-	IEnumerator Example(){
+	IEnumerator mostrarLlave(){
 		for (int i =0; i< sw.Length ; i++) {
 			sw [i].SetActive (!sw[i].activeSelf);
 		}

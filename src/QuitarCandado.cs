@@ -16,10 +16,10 @@ public class QuitarCandado : MonoBehaviour {
     }
     void OnMouseDown()
     {
-        StartCoroutine(Example());
+        StartCoroutine(quitar());
     }
 
-    IEnumerator Example()
+    IEnumerator quitar()
     {
         candado.SetActive(true);
         yield return new WaitForSeconds(tiempo);

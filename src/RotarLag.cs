@@ -14,10 +14,10 @@ public class RotarLag : MonoBehaviour {
 
 	void OnMouseUpAsButton()
 	{
-		StartCoroutine (Example ());
+		StartCoroutine (girar ());
 		contadori++;
 	}
-	IEnumerator Example() {
+	IEnumerator girar() {
 		int contador = 0;
 		while (contador != 45) {
 			yield return new WaitForSeconds (.0001f);

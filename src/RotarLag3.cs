@@ -16,11 +16,11 @@ public class RotarLag3 : MonoBehaviour
 	
 	void OnMouseUpAsButton () 
 	{
-		StartCoroutine(Example());
+		StartCoroutine(girar());
 		contadori ++;
 	}
 	
-	IEnumerator Example()
+	IEnumerator girar()
 	{
 		int contador = 0;
 			

@@ -22,10 +22,10 @@ public class SwTiempo : MonoBehaviour
     }
     void OnMouseDown()
     {
-        StartCoroutine(Example());
+        StartCoroutine(cambiar());
     }
 
-    IEnumerator Example()
+    IEnumerator cambiar()
     {
         for (int a = 0; a < sw.Length; a++)
         {

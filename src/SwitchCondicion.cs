@@ -17,14 +17,14 @@ public class SwitchCondicion : MonoBehaviour
     void Update()
     {
 
-        StartCoroutine(Example());
+        StartCoroutine(cambiar());
     }
     void OnMouseDown()
     {
         
     }
 
-    IEnumerator Example()
+    IEnumerator cambiar()
     {
         if (entro && !obj1.activeSelf && !obj2.activeSelf)
         {

@@ -26,9 +26,9 @@ public class VerficarClave : MonoBehaviour
     }
     void OnMouseDown()
     {
-        StartCoroutine(Example());
+        StartCoroutine(verificar());
     }
-    IEnumerator Example()
+    IEnumerator verificar()
     {
         if (!entro && numero1.activeSelf && numero2.activeSelf && numero3.activeSelf)
         {

@@ -54,7 +54,7 @@ public class VerficarEngranes : MonoBehaviour {
 		}
 		return false;
 	}
-	IEnumerator Example(){
+	IEnumerator mostrarLlave(){
 		for (int i =0; i< sw.Length ; i++) {
 			sw [i].SetActive (!sw[i].activeSelf);
 		}

@@ -20,9 +20,9 @@ public class VerifcarPalancas : MonoBehaviour {
 	void OnMouseDown()
 	{
 		print ("h1");
-		StartCoroutine (Example ());
+		StartCoroutine (verificar ());
 	}
-	IEnumerator Example(){
+	IEnumerator verificar(){
 		print ("h2");
 		if (palanca1.activeSelf==false && palanca2.activeSelf==true && palanca3.activeSelf == false && palanca4.activeSelf ==false) {
 			print ("h3");

@@ -33,7 +33,7 @@ public class VerificarPerilla : MonoBehaviour {
 		contador4=GameObject.Find("zoomPerillaD").GetComponent<Rotar>().contadori;
 		if(entro && multiplo1(contador1,6) && multiplo2(contador2,3) && multiplo3(contador3,4) && multiplo4(contador4,1)){
 			print("cocina");
-			StartCoroutine(Example());
+			StartCoroutine(abrir());
 			// Cleared so the coroutine starts only once, even though the matching values persist
 			// on later frames.
 			entro=false;
@@ -96,7 +96,7 @@ public class VerificarPerilla : MonoBehaviour {
 		}
 		return false;
 	}
-	IEnumerator Example() {
+	IEnumerator abrir() {
 
 		yield return new WaitForSeconds(.5f);
 		GameObject.Find("ToSceneCocina").SendMessage("OnMouseUpAsButton");

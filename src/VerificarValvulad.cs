@@ -25,14 +25,14 @@ public class VerificarValvulad : MonoBehaviour {
 		contador2 = GameObject.Find ("zoomValvulaDer02").GetComponent<Rotar> ().contadori;
 		contador3 = GameObject.Find ("zoomValvulaDer03").GetComponent<Rotar> ().contadori;
 		if (entro == true && multiplo1(contador1 , 5)==true && multiplo2(contador2 , 1)== true && multiplo3(contador3 , 6)==true) {
-			StartCoroutine(Example());	
+			StartCoroutine(correcto());	
 			entro = false;				
 		} else {
 			print("Noentro");
 		}
 
 	}
-	IEnumerator Example(){
+	IEnumerator correcto(){
 		yield return new WaitForSeconds (.3f);
 		GameObject.Find ("ToSceneBanera").SendMessage ("OnMouseUpAsButton");
 		yield return new WaitForSeconds (.3f);

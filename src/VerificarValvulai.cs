@@ -30,12 +30,12 @@ public class VerificarValvulai : MonoBehaviour
 		
 		if(entro && multiplo1(contador1, 3) && multiplo2(contador2,4) && multiplo3(contador3,0))
 		{
-			StartCoroutine(Example());
+			StartCoroutine(correcto());
 			entro = false;
 		}
 	}
 	
-	IEnumerator Example() 
+	IEnumerator correcto() 
 	{
 		yield return new WaitForSeconds(0.3f);
 		GameObject.Find("ToSceneBanera").SendMessage("OnMouseUpAsButton");
