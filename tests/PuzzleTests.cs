@@ -127,7 +127,8 @@ public class PuzzleTests : SceneTest {
 		left.sw = Objs(1);
 		Engine.Run(1.1f);
 		Assert.False(left.animacionBanera.activeSelf);
-		ClickEach(new[] { valves[5] }, new[] { 7 });
+		for (int i = 0; i < 7; i++)
+			Click(valves[5]);
 		Engine.Run(1.1f);
 		Assert.True(right.sangreSaliendo.activeSelf && right.sangreCallendo.activeSelf && right.sw[0].activeSelf && left.animacionBanera.activeSelf && left.sw[0].activeSelf);
 		Assert.False(right.caño.activeSelf || right.gameObject.activeSelf || left.gameObject.activeSelf);
